@@ -27,6 +27,10 @@ public class CheckPointsType : AbstractType
 			passedCheckpointsCount ++;
 			GameManager.instance.checkPointInfo = passedCheckpointsCount + "/" + GameManager.instance.getCurrentLevel().neededCheckpointsCount;
 			checkWin();
+			// No bonus time is added once the run has ended.
+			if(!GameManager.instance.isGameFinished){
+				GameManager.instance.timerTime += GameManager.instance.getCurrentLevel().checkPointTimeToAdd;
+			}
 		}
 	}
 	

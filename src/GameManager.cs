@@ -68,6 +68,10 @@ public class GameManager {
 			gameTypeHandler = new JumpType();
 			gameTypeHandler.gameStart();
 		}
+		else if(instance.currentLevel.gameType == "offroad"){
+			gameTypeHandler = new OffroadType();
+			gameTypeHandler.gameStart();
+		}
 		else if(instance.currentLevel.gameType == "free"){
 			gameTypeHandler = new FreeType();
 			gameTypeHandler.gameStart();
@@ -87,9 +91,9 @@ public class GameManager {
 	}
 	
 	public void doWinAction(){
-		// Repeat wins are ignored, so stars and achievements are awarded once. A win after a death
-		// still runs, because death sets only isGameFinished.
-		if(isGameFinished && isWin){
+		// Ignored once the run has ended, by a win or a death, so stars and achievements are
+		// awarded once and never after a failed run.
+		if(isGameFinished){
 			return;
 		}
 		isGameFinished = true;
