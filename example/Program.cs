@@ -96,7 +96,8 @@ public class Program {
 		Console.WriteLine("Stars for this level: " + PlayerModel.instance.getLevelStars(Registry.getSelectedCar(), level.id)
 			+ ", total stars: " + PlayerModel.instance.getTotalStars());
 		Console.Write(GameManager.instance.gameInfo);
-		Console.WriteLine("Next level: " + GameManager.instance.getNextLevelName());
+		string next = GameManager.instance.getNextLevelName();
+		Console.WriteLine("Next level: " + (next == string.Empty ? "none" : next));
 		Console.WriteLine("Time stopped: " + (Time.timeScale == 0 ? "yes" : "no"));
 		return 0;
 	}
