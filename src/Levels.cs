@@ -255,7 +255,7 @@ public class Levels {
 		
 		
 		i = 0;
-		Dictionary<string, Level> bmw = new Dictionary<string, Level>();
+		Dictionary<string, Level> saleen = new Dictionary<string, Level>();
 		
 		level_name = "1 - Checkpoints";
 		lvl = new Level(i, level_name, "checkpoints", "city");
@@ -266,7 +266,7 @@ public class Levels {
 		lvl.checkPointTimeToAdd = 40f;
 		lvl.goodFinishTime = 30f;
 		
-		bmw.Add(level_name, lvl);
+		saleen.Add(level_name, lvl);
 		i++;
 		
 		level_name = "2 - Lap";
@@ -278,7 +278,7 @@ public class Levels {
 		lvl.checkPointTimeToAdd = 120.0f;
 		lvl.goodFinishTime = 30f;
 		
-		bmw.Add(level_name, lvl);
+		saleen.Add(level_name, lvl);
 		i++;
 		
 		level_name = "3 - Lap";
@@ -290,7 +290,7 @@ public class Levels {
 		lvl.checkPointTimeToAdd = 160.0f;
 		lvl.goodFinishTime = 25f;
 		
-		bmw.Add(level_name, lvl);
+		saleen.Add(level_name, lvl);
 		i++;
 		
 		level_name = "4 - Race";
@@ -299,7 +299,7 @@ public class Levels {
 		lvl.hintMessage1 = "Be fast to get more stars";
 		lvl.goodFinishTime = 150f;
 		
-		bmw.Add(level_name, lvl);
+		saleen.Add(level_name, lvl);
 		i++;
 		
 		level_name = "5 - Lap";
@@ -311,7 +311,7 @@ public class Levels {
 		lvl.checkPointTimeToAdd = 100.0f;
 		lvl.goodFinishTime = 30f;
 		
-		bmw.Add(level_name, lvl);
+		saleen.Add(level_name, lvl);
 		i++;
 		
 		level_name = "6 - Race";
@@ -320,12 +320,10 @@ public class Levels {
 		lvl.hintMessage1 = "Be fast to get more stars";
 		lvl.goodFinishTime = 190f;
 		
-		bmw.Add(level_name, lvl);
+		saleen.Add(level_name, lvl);
 		i++;
 		
-		// The group is registered under "Saleen". Lookups must use that key, not the local
-		// variable's name.
-		levelGroups.Add("Saleen", bmw);
+		levelGroups.Add("Saleen", saleen);
 		
 		
 		i = 0;
