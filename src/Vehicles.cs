@@ -20,82 +20,82 @@ public class Vehicles
         Vehicle vehicle;
         string name;
         
-        int levelNumber = 0;
+        int vehicleNumber = 0;
         
-        // Each car takes the current levelNumber as its index, and the counter goes up after each
+        // Each car takes the current vehicleNumber as its index, and the counter goes up after each
         // one. Keep the cars in unlock order.
         name = "Lamborghini";
-        vehicle = new Vehicle(levelNumber, name, 0.9f, 0.8f, 0.5f, 0.7f);
+        vehicle = new Vehicle(vehicleNumber, name, 0.9f, 0.8f, 0.5f, 0.7f);
         vehicle.speedometer = 3;
         vehicle.minStarsToUnlock = 0;
         vehicle.achievementName = "achievement_lamborghini";
         // Dictionary.Add throws ArgumentException on a duplicate name, so every car name must be
         // unique.
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Audi";
-        vehicle = new Vehicle(levelNumber, name, 0.7f, 0.8f, 0.5f, 0.7f);
+        vehicle = new Vehicle(vehicleNumber, name, 0.7f, 0.8f, 0.5f, 0.7f);
         vehicle.speedometer = 1;
         vehicle.minStarsToUnlock = 0;
         vehicle.achievementName = "achievement_audi";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Chevrolet";
-        vehicle = new Vehicle(levelNumber, name, 0.6f, 0.5f, 0.5f, 0.3f);
+        vehicle = new Vehicle(vehicleNumber, name, 0.6f, 0.5f, 0.5f, 0.3f);
         // The first two cars (index 0 and 1) need no stars. From index 2 on, the threshold is
         // index * 6 * 2.35, rounded. For example, index 2 gives 28.2, rounded to 28.
-        vehicle.minStarsToUnlock = Mathf.RoundToInt(((levelNumber > 1) ? levelNumber : 0) * 6 * 2.35f);
+        vehicle.minStarsToUnlock = Mathf.RoundToInt(((vehicleNumber > 1) ? vehicleNumber : 0) * 6 * 2.35f);
         vehicle.achievementName = "achievement_chevrolet";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Saleen";
-        vehicle = new Vehicle(levelNumber, name, 0.8f, 0.85f, 0.8f, 0.5f);
+        vehicle = new Vehicle(vehicleNumber, name, 0.8f, 0.85f, 0.8f, 0.5f);
         vehicle.speedometer = 3;
-        vehicle.minStarsToUnlock = Mathf.RoundToInt(((levelNumber > 1) ? levelNumber : 0) * 6 * 2.35f);
+        vehicle.minStarsToUnlock = Mathf.RoundToInt(((vehicleNumber > 1) ? vehicleNumber : 0) * 6 * 2.35f);
         vehicle.achievementName = "achievement_saleen";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Nissan";
-        vehicle = new Vehicle(levelNumber, name, 0.5f, 0.5f, 0.5f, 0.4f);
-        vehicle.minStarsToUnlock = Mathf.RoundToInt(((levelNumber > 1) ? levelNumber : 0) * 6 * 2.35f);
+        vehicle = new Vehicle(vehicleNumber, name, 0.5f, 0.5f, 0.5f, 0.4f);
+        vehicle.minStarsToUnlock = Mathf.RoundToInt(((vehicleNumber > 1) ? vehicleNumber : 0) * 6 * 2.35f);
         vehicle.achievementName = "achievement_nissan";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Mustang";
-        vehicle = new Vehicle(levelNumber, name, 1f, 0.6f, 0.7f, 0.7f);
+        vehicle = new Vehicle(vehicleNumber, name, 1f, 0.6f, 0.7f, 0.7f);
         vehicle.speedometer = 4;
-        vehicle.minStarsToUnlock = Mathf.RoundToInt(((levelNumber > 1) ? levelNumber : 0) * 6 * 2.35f);
+        vehicle.minStarsToUnlock = Mathf.RoundToInt(((vehicleNumber > 1) ? vehicleNumber : 0) * 6 * 2.35f);
         vehicle.achievementName = "achievement_mustang";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Acura";
-        vehicle = new Vehicle(levelNumber, name, 0.8f, 0.9f, 0.6f,  0.7f);
-        vehicle.minStarsToUnlock = Mathf.RoundToInt(((levelNumber > 1) ? levelNumber : 0) * 6 * 2.35f);
+        vehicle = new Vehicle(vehicleNumber, name, 0.8f, 0.9f, 0.6f,  0.7f);
+        vehicle.minStarsToUnlock = Mathf.RoundToInt(((vehicleNumber > 1) ? vehicleNumber : 0) * 6 * 2.35f);
         vehicle.achievementName = "achievement_acura";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Aston";
-        vehicle = new Vehicle(levelNumber, name, 0.9f, 0.9f, 0.65f,  0.8f);
+        vehicle = new Vehicle(vehicleNumber, name, 0.9f, 0.9f, 0.65f,  0.8f);
         vehicle.speedometer = 3;
-        vehicle.minStarsToUnlock = Mathf.RoundToInt(((levelNumber > 1) ? levelNumber : 0) * 6 * 2.35f);
+        vehicle.minStarsToUnlock = Mathf.RoundToInt(((vehicleNumber > 1) ? vehicleNumber : 0) * 6 * 2.35f);
         vehicle.achievementName = "achievement_aston_martin";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         name = "Ferrari";
-        vehicle = new Vehicle(levelNumber, name, 1f, 1f, 0.75f,  0.9f);
+        vehicle = new Vehicle(vehicleNumber, name, 1f, 1f, 0.75f,  0.9f);
         vehicle.speedometer = 1;
-        vehicle.minStarsToUnlock = Mathf.RoundToInt(((levelNumber > 1) ? levelNumber : 0) * 6 * 2.35f);
+        vehicle.minStarsToUnlock = Mathf.RoundToInt(((vehicleNumber > 1) ? vehicleNumber : 0) * 6 * 2.35f);
         vehicle.achievementName = "achievement_ferrari";
         vehicles.Add(name, vehicle);
-        levelNumber++;
+        vehicleNumber++;
 
         // Must run after every car is added, because the index map is built from the finished
         // dictionary.
@@ -136,13 +136,13 @@ public class Vehicles
     // create map from vehicle number to vehicle name
     private void createVehicleNameMap()
     {
-        int levelNumber = 0;
+        int vehicleNumber = 0;
         vehicleNameMap = new Dictionary<int, string>();
         
         foreach (KeyValuePair<string, Vehicle> entry in vehicles)
         {
-            vehicleNameMap.Add(levelNumber, entry.Value.name);
-            levelNumber++;
+            vehicleNameMap.Add(vehicleNumber, entry.Value.name);
+            vehicleNumber++;
         }
     }
     
