@@ -149,7 +149,7 @@ public class Vehicles
 
     // getters below
 
-    public Dictionary<string, Vehicle> getLevels()
+    public Dictionary<string, Vehicle> getVehicles()
     {
         return vehicles;
     }
